@@ -1,0 +1,3 @@
+namespace Metis.WebUI.Shared.TodoLists;
+
+public record CreateTodoListRequest(string Title);
